@@ -16,9 +16,9 @@ namespace Install
         static void Main(string[] args)
         {
             //OSのカルチャ名（ja-JP)から、先頭2文字
-            string str = CultureInfo.CurrentCulture.Name;
-            int position = str.IndexOf("-");
-            string language = position >= 0 ? str.Substring(0, position) : str;
+            string cultureName = CultureInfo.CurrentCulture.Name;
+            int position = cultureName.IndexOf("-");
+            string language = position >= 0 ? cultureName.Substring(0, position) : cultureName;
     
             DialogResult result;
             if (language.Equals("ja"))
