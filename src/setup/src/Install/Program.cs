@@ -10,7 +10,7 @@ namespace Install
     class Program
     {
         /// <summary>
-        // WV-ASM200をセットアップ
+        /// WV-ASM200をセットアップ
         /// </summary>
         /// <param name="args"></param>
         static void Main(string[] args)
